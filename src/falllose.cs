@@ -1,0 +1,15 @@
+using UnityEngine;
+
+[System.Serializable]
+public class falllose : MonoBehaviour
+{
+	public bool rekt;
+	/// <summary>
+	/// Any trigger contact counts as a fall, and health 0 is left for Player to handle.
+	/// </summary>
+	public void OnTriggerEnter2D(object Collider2D)
+	{
+		rekt = true;
+		GameObject.Find("Spooky player").GetComponent<Player>().curHealth = 0;
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class hitmarkerasplace : MonoBehaviour
+{
+	private Vector2 pos; // store position
+
+	public void Start()
+	{
+
+	}
+
+	public void Update()
+	{
+		// Needs at least one touch; Input.GetTouch(0) throws when there are no touches.
+		pos = Camera.main.ScreenToWorldPoint (new Vector2 (Input.GetTouch (0).position.x, Input.GetTouch (0).position.y));
+		transform.position = new Vector2 (pos.x,pos.y);
+	}
+
+}
