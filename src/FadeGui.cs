@@ -1,0 +1,17 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// A popup such as "+69": switching it on shows the Image or Text at full opacity, then it fades
+/// to clear as FadeOut does. Switching it off and on restarts the fade.
+/// </summary>
+public class FadeGui : FadeOut
+{
+	public virtual void OnEnable ()
+	{
+		GetComponent<Graphic> ().enabled = true;
+		Color color = alpha;
+		color.a = 1;
+		alpha = color;
+	}
+}
