@@ -10,7 +10,7 @@ public class firstscene : MonoBehaviour
 	/// <summary>
 	/// Runs as a coroutine: controls are locked for 2 s while Snoop starts walking.
 	/// </summary>
-	public IEnumerator OnTriggerEnter2D(object Collider2D)
+	public IEnumerator OnTriggerEnter2D(Collider2D col)
 	{
 		AudioSource audioo = GetComponent<AudioSource> ();
 		audioo.Play ();

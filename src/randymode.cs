@@ -313,7 +313,7 @@ void Update() {
 	/// Holding the body kinematic for 0.1 s stops physics from moving it while rkonum advances and
 	/// rko() places it at the next spot.
 	/// </summary>
-	IEnumerator rerko () {
+	public IEnumerator rerko () {
 		GetComponent<Rigidbody2D>().isKinematic = true;
 		yield return new WaitForSeconds(0.1f);
 		rkonum = rkonum + 1;

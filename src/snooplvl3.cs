@@ -14,7 +14,7 @@ public class snooplvl3: MonoBehaviour
 	/// <summary>
 	/// Any trigger counts as the kill; turning the collider off stops any further hits.
 	/// </summary>
-	public virtual void OnTriggerEnter2D (object Collider2D)
+	public virtual void OnTriggerEnter2D (Collider2D col)
 	{ //when you kill the snop, you turn off collider, and now the snop moves
 		GetComponent<BoxCollider2D> ().enabled = false;
 		ok = true;
