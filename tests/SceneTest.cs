@@ -11,9 +11,14 @@ using Xunit;
 /// Each test starts on a fresh scene of the stand-in host and makes the objects its scripts look
 /// up by name.
 /// </summary>
-public abstract class SceneTest
+public abstract class SceneTest : IDisposable
 {
 	protected SceneTest() => Host.Reset();
+
+	/// <summary>
+	/// The host writes out and goes on past a script's exception; a test fails on it.
+	/// </summary>
+	public void Dispose() => Assert.Empty(Host.Errors);
 
 	protected static GameObject Make(string name, params Type[] components)
 	{

@@ -1,0 +1,62 @@
+using StandIn;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class IntroTest : SceneTest
+{
+	public IntroTest()
+	{
+		Make("intro", typeof(introscript), typeof(AudioSource)).GetComponent<introscript>().enabled = false;
+		Make("WelviVan", typeof(Image));
+		Make("WelvivanFadeIn", typeof(Image), typeof(FadeGui)).GetComponent<FadeGui>().enabled = false;
+		Make("WelvivanFadeOut", typeof(Image), typeof(FadeOut)).GetComponent<FadeOut>().enabled = false;
+		Make("black", typeof(Image));
+		Make("loading", typeof(Image)).GetComponent<Image>().enabled = false;
+		Make("hitmarker", typeof(Image)).GetComponent<Image>().enabled = false;
+		Make("tap", typeof(Image), typeof(AudioSource), typeof(noscopethebutton));
+		Make("Ads", typeof(GoogleMobileAdsDemoScript), typeof(introad));
+		Make("Fade", typeof(r));
+		Host.Frame();
+	}
+
+	[Fact]
+	public void TheTapStartsTheIntroWhichSkipsItselfAndAsksForSceneOneOnce()
+	{
+		Assert.Equal(1, Get<GoogleMobileAdsDemoScript>("Ads").interstitialsRequested);
+		Get<noscopethebutton>("tap").noscope();
+		Assert.True(Get<Image>("hitmarker").enabled);
+		Assert.False(Get<Image>("black").enabled);
+		Assert.True(Get<FadeGui>("WelvivanFadeIn").enabled);
+		Assert.True(Get<introscript>("intro").enabled);
+		Host.Run(0.12f);
+		Assert.False(Get<Image>("hitmarker").enabled);
+
+		Host.Run(3.3f);
+		Assert.False(Get<FadeOut>("WelvivanFadeOut").enabled);
+		Host.Run(0.14f);
+		Assert.True(Get<FadeOut>("WelvivanFadeOut").enabled);
+		Host.Run(1.52f);
+		Assert.True(Get<Image>("loading").enabled);
+		Assert.False(Get<Image>("WelviVan").enabled);
+		Assert.Empty(Host.LevelsAsked);
+		Host.Run(0.2f);
+		Assert.Equal(new[] { 1 }, Host.LevelsAsked);
+		Assert.Null(GameObject.Find("Fade"));
+		Host.Run(2);
+		Assert.Equal(new[] { 1 }, Host.LevelsAsked);
+	}
+
+	[Fact]
+	public void ASkipDuringTheWaitAsksForSceneOneOnlyOnce()
+	{
+		Get<noscopethebutton>("tap").noscope();
+		Host.Run(1);
+		Get<introscript>("intro").manualskip();
+		Assert.True(Get<FadeOut>("WelvivanFadeOut").enabled);
+		Host.Run(1.8f);
+		Assert.Equal(new[] { 1 }, Host.LevelsAsked);
+		Host.Run(4);
+		Assert.Equal(new[] { 1 }, Host.LevelsAsked);
+	}
+}
