@@ -47,7 +47,12 @@ namespace UnityEngine
 	{
 		public AudioClip clip { get; set; }
 		public bool loop { get; set; }
-		public float volume { get; set; } = 1;
+		float level = 1;
+
+		/// <summary>
+		/// Kept between 0 and 1.
+		/// </summary>
+		public float volume { get => level; set => level = System.Math.Clamp(value, 0, 1); }
 		public bool isPlaying { get; private set; }
 		/// <summary>
 		/// How often Play was called, for the host to see.
