@@ -7,11 +7,13 @@ using StandIn;
 using UnityEngine;
 using UnityEngine.UI;
 
-static class Program
+public static class Program
 {
-	static int Main(string[] args)
+	/// <summary>
+	/// A fresh first scene: the intro's objects with the tap button ready and the intro waiting.
+	/// </summary>
+	public static void Intro()
 	{
-		bool skip = args.Length > 0 && args[0] == "skip";
 		Host.Reset();
 		Make("intro", typeof(introscript), typeof(AudioSource)).GetComponent<introscript>().enabled = false;
 		Make("WelviVan", typeof(Image));
@@ -24,6 +26,12 @@ static class Program
 		Make("tap", typeof(Image), typeof(AudioSource), typeof(noscopethebutton));
 		Make("Ads", typeof(GoogleMobileAdsDemoScript), typeof(introad));
 		Make("Fade", typeof(r));
+	}
+
+	static int Main(string[] args)
+	{
+		bool skip = args.Length > 0 && args[0] == "skip";
+		Intro();
 
 		Dictionary<string, Func<string>> watched = new Dictionary<string, Func<string>>();
 		foreach (string name in new[] { "WelviVan", "black", "loading", "hitmarker", "tap" })

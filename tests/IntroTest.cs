@@ -7,16 +7,7 @@ public class IntroTest : SceneTest
 {
 	public IntroTest()
 	{
-		Make("intro", typeof(introscript), typeof(AudioSource)).GetComponent<introscript>().enabled = false;
-		Make("WelviVan", typeof(Image));
-		Make("WelvivanFadeIn", typeof(Image), typeof(FadeGui)).GetComponent<FadeGui>().enabled = false;
-		Make("WelvivanFadeOut", typeof(Image), typeof(FadeOut)).GetComponent<FadeOut>().enabled = false;
-		Make("black", typeof(Image));
-		Make("loading", typeof(Image)).GetComponent<Image>().enabled = false;
-		Make("hitmarker", typeof(Image)).GetComponent<Image>().enabled = false;
-		Make("tap", typeof(Image), typeof(AudioSource), typeof(noscopethebutton));
-		Make("Ads", typeof(GoogleMobileAdsDemoScript), typeof(introad));
-		Make("Fade", typeof(r));
+		Program.Intro();
 		Host.Frame();
 	}
 
