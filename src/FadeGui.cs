@@ -10,8 +10,8 @@ public class FadeGui : FadeOut
 	public virtual void OnEnable ()
 	{
 		GetComponent<Graphic> ().enabled = true;
-		Color color = alpha;
+		Color color = tint;
 		color.a = 1;
-		alpha = color;
+		tint = color;
 	}
 }

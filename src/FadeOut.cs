@@ -13,15 +13,15 @@ public class FadeOut : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		Color color = alpha;
+		Color color = tint;
 		color.a = System.Math.Max (0, color.a - Time.deltaTime / fadetime);
-		alpha = color;
+		tint = color;
 	}
 
 	/// <summary>
 	/// The colour of whichever of SpriteRenderer, Image or Text this object has.
 	/// </summary>
-	protected Color alpha
+	protected Color tint
 	{
 		get {
 			SpriteRenderer sprite = GetComponent<SpriteRenderer> ();

@@ -37,7 +37,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; private set; }
-		public bool activeSelf => active;
 
 		/// <summary>
 		/// The first active object of that name that has not been removed, else null.

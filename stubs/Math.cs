@@ -22,7 +22,6 @@ namespace UnityEngine
 		public static Vector2 operator *(Vector2 v, float d) => new Vector2(v.x * d, v.y * d);
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public override string ToString() => $"({x:0.##}, {y:0.##})";
 	}
 
 	public struct Vector3
@@ -58,7 +57,6 @@ namespace UnityEngine
 			return current + way * (maxDistanceDelta / distance);
 		}
 
-		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
 	public struct Quaternion
