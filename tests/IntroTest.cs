@@ -27,6 +27,7 @@ public class IntroTest : SceneTest
 		Assert.False(Get<FadeOut>("WelvivanFadeOut").enabled);
 		Host.Run(0.14f);
 		Assert.True(Get<FadeOut>("WelvivanFadeOut").enabled);
+		Assert.InRange(Get<Image>("WelvivanFadeOut").color.a, 0.9f, 0.99f);
 		Host.Run(1.52f);
 		Assert.True(Get<Image>("loading").enabled);
 		Assert.False(Get<Image>("WelviVan").enabled);

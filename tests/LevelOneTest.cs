@@ -73,6 +73,7 @@ public class LevelOneTest : SceneTest
 		Assert.True(Get<FadeOut>("Spooky player").enabled);
 		Assert.Equal(1, PlayerPrefs.GetInt("Lev", 0));
 		Host.Run(1.9f);
+		Assert.Equal(0, Get<SpriteRenderer>("Spooky player").color.a);
 		Assert.Empty(Host.LevelsAsked);
 		Host.Run(0.1f);
 		Assert.Equal(300, PlayerPrefs.GetInt("swagpoints", 0));
