@@ -75,11 +75,12 @@ namespace StandIn
 				Call(behaviour, "Start");
 			}
 			foreach (MonoBehaviour behaviour in Live())
-				if (behaviour.started && behaviour.enabled && Running(behaviour))
+				if (behaviour.started && behaviour.enabled)
 					Call(behaviour, "Update");
 			foreach (Routine routine in routines.ToArray())
 				if (!Running(routine.owner))
 					routines.Remove(routine);
+				// The margin absorbs the rounding of the summed frame steps.
 				else if (routine.until <= time + 1e-5)
 					Advance(routine);
 			foreach (GameObject go in objects)
