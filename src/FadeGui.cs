@@ -3,7 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// A popup such as "+69": switching it on shows the Image or Text at full opacity, then it fades
-/// to clear as FadeOut does. Switching it off and on restarts the fade.
+/// to clear as FadeOut does and switches itself off, so switching it on again shows it again.
+/// Switching it off and on restarts the fade.
 /// </summary>
 public class FadeGui : FadeOut
 {
@@ -13,5 +14,12 @@ public class FadeGui : FadeOut
 		Color color = tint;
 		color.a = 1;
 		tint = color;
+	}
+
+	public override void Update ()
+	{
+		base.Update ();
+		if (tint.a == 0)
+			enabled = false;
 	}
 }

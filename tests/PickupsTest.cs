@@ -86,6 +86,8 @@ public class PickupsTest : SceneTest
 		GameObject.Find("Quickscope 1").AddComponent<quickscope2>().dod();
 		Assert.Equal(139, Get<gameMaster>("GameMaster").points);
 		Assert.True(Get<Rigidbody2D>("loomynarty 1").velocity.x > 0);
+		Host.Frame();
+		Assert.InRange(Get<Text>("+69").color.a, 0.9f, 0.99f);
 		Host.Run(1.3f);
 		Assert.Null(GameObject.Find("loomynarty 1"));
 	}
