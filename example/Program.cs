@@ -74,7 +74,10 @@ public static class Program
 		return 1;
 	}
 
-	static GameObject Make(string name, params Type[] components)
+	/// <summary>
+	/// A scene object of that name with these components; the tests make their scenes with it too.
+	/// </summary>
+	public static GameObject Make(string name, params Type[] components)
 	{
 		GameObject go = new GameObject(name);
 		foreach (Type type in components)
@@ -82,5 +85,5 @@ public static class Program
 		return go;
 	}
 
-	static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
+	public static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
 }

@@ -20,15 +20,9 @@ public abstract class SceneTest : IDisposable
 	/// </summary>
 	public void Dispose() => Assert.Empty(Host.Errors);
 
-	protected static GameObject Make(string name, params Type[] components)
-	{
-		GameObject go = new GameObject(name);
-		foreach (Type type in components)
-			go.AddComponent(type);
-		return go;
-	}
+	protected static GameObject Make(string name, params Type[] components) => Program.Make(name, components);
 
-	protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
+	protected static T Get<T>(string name) => Program.Get<T>(name);
 
 	/// <summary>
 	/// The objects every level has: the player, the three controls, the camera and the points.
