@@ -81,9 +81,7 @@ public class randyfirstwar : MonoBehaviour
             int scoX = -80;
             Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
             RectTransform rt = but1.GetComponent<RectTransform>();
-            // In this block both writes change only y, so the second value 42.72 is the one that
-            // stays and x is never set.
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoX);
+            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
             float scoY = 42.72f;
             rt               = but1.GetComponent<RectTransform>();
             rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);

@@ -68,10 +68,8 @@ public float speed;
 				int z;
 				Vector2 pos;
 				z = -80;
-				// The marker's y is written twice in a row here; only the second value, 42.72,
-				// stays, so the -80 has no lasting effect.
 				pos = GameObject.Find ("Quickscope 1").GetComponent<Image> ().rectTransform.anchoredPosition;
-				pos.y = z;
+				pos.x = z;
 				GameObject.Find ("Quickscope 1").GetComponent<Image> ().rectTransform.anchoredPosition = pos;
 
 				float l;

@@ -35,6 +35,7 @@ public class EndlessRandyTest : SceneTest
 		Host.Contact(rerko);
 		Host.Run(0.1f);
 		Assert.Equal(new Vector3(11, 5.4f, 0), randy.transform.position);
+		Assert.Equal(new Vector2(-80, 42.72f), Get<Image>("Quickscope 1").rectTransform.anchoredPosition);
 		randy.rkonum = 12;
 		Host.Contact(rerko);
 		Host.Run(0.1f);

@@ -69,7 +69,7 @@ public class RandyBossTest : SceneTest
 		Host.Run(0.12f);
 		Assert.Equal(0, randy.rkonum);
 		Assert.Equal(new Vector3(11, 5.4f, 0), randy.transform.position);
-		Assert.Equal(42.72f, Get<Image>("Quickscope 1").rectTransform.anchoredPosition.y);
+		Assert.Equal(new Vector2(-80, 42.72f), Get<Image>("Quickscope 1").rectTransform.anchoredPosition);
 
 		randy.health = 2;
 		scopebossrandy scope = Get<scopebossrandy>("Quickscope 1");
