@@ -241,8 +241,8 @@ public class randyfirstwar : MonoBehaviour
                         // The push scales by Time.timeScale rather than Time.deltaTime, so its
                         // strength per frame is constant and stops when the game is paused.
                         GameObject.Find("Spooky player").GetComponent<Rigidbody2D>().AddForce(-Vector2.right * spood * Time.timeScale);
-                        // The death flag keeps one knockout coroutine going: dee clears it, but
-                        // only after its one-second wait, so frames in that second can start more.
+                        // The death flag keeps one knockout coroutine going: dee clears it as it
+                        // starts.
                         if (death == true) StartCoroutine(dee());
                     }
                     // MoveTowards never overshoots the target; with speed and timeScale at 1 the
@@ -292,8 +292,8 @@ public class randyfirstwar : MonoBehaviour
     /// </summary>
     public virtual IEnumerator dee()
     {
-        yield return new WaitForSeconds((1));
         death = false;
+        yield return new WaitForSeconds((1));
         Player rano = GameObject.Find("Spooky player").GetComponent<Player>();
         rano.Die();
     }

@@ -281,8 +281,8 @@ void Update() {
 						GameObject.Find ("Spooky player").GetComponent<BoxCollider2D> ().size = v2;
 						//let player get rko'd
 						GameObject.Find ("Spooky player").GetComponent<Rigidbody2D> ().AddForce (-Vector2.right * spood * Time.timeScale);
-						// death is cleared inside dee() only after its one second wait, so each
-						// frame until then starts another dee(); several Die() calls can follow.
+						// dee() clears death as it starts, so only the first of these frames
+						// starts it.
 						if (death) {
 							StartCoroutine (dee ());
 						}
@@ -324,8 +324,8 @@ void Update() {
 	/// text for the totals and high score.
 	/// </summary>
 	IEnumerator dee () {
-		yield return new WaitForSeconds (1);
 		death = false;
+		yield return new WaitForSeconds (1);
 		GameObject.Find("Spooky player").GetComponent<Player>().Die ();
 		GameObject.Find ("rkoavoided").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("totalrkoavoided").GetComponent<Text> ().enabled = true;

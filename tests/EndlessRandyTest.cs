@@ -65,5 +65,9 @@ public class EndlessRandyTest : SceneTest
 		Assert.False(Get<Text>("rkoavoided").enabled);
 		Assert.True(Get<Text>("totalrkoavoided").enabled && Get<Text>("highscore").enabled);
 		Assert.Equal(" total RKOs avoided : 3", Get<Text>("totalrkoavoided").text);
+		// The knockdown's score screen runs once, not again on each later frame.
+		Get<Text>("rkoavoided").enabled = true;
+		Host.Frame();
+		Assert.True(Get<Text>("rkoavoided").enabled);
 	}
 }
