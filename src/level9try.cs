@@ -27,9 +27,6 @@ public class level9try : MonoBehaviour {
  /// </summary>
  public virtual IEnumerator yes()
 {
-	// Cleared before yes2 runs, so only the first blink takes the reveal branch; every later one
-	// keeps looping.
-	notyetclicked = false;
     black.GetComponent<Image>().enabled = true;
     yield return new WaitForSeconds(0.02f);
 	black.GetComponent<Image>().enabled = false;
@@ -58,8 +55,8 @@ public virtual void yes2()
         StartCoroutine(yes());
     }
     /// <summary>
-    /// Hides the title elements, waits 2.8 s in total, then starts another blink chain alongside
-    /// the one already looping and shows the play controls and timer.
+    /// Hides the title elements, waits 2.8 s in total, then starts the blink chain and shows the
+    /// play controls and timer.
     /// </summary>
     public virtual IEnumerator first()
     {
@@ -70,6 +67,9 @@ public virtual void yes2()
         GameObject.Find("turndown").GetComponent<AudioSource>().Play();
 
         yield return new WaitForSeconds(1);
+        // Cleared only now, so the blink that led here took the reveal branch and every later one
+        // keeps looping.
+        notyetclicked = false;
         yes3();
         GameObject.Find("effect").GetComponent<AudioSource>().Play();
         GameObject.Find("Jump").GetComponent<Image>().enabled = true;

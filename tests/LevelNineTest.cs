@@ -5,8 +5,10 @@ using Xunit;
 
 public class LevelNineTest : SceneTest
 {
-	[Fact]
-	public void TheTapRevealsTheLevelAndTheBlackStartsBlinking()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void TheTapRevealsTheLevelAndTheBlackStartsBlinking(bool blinkFirst)
 	{
 		Level();
 		Make("Quickscope 1", typeof(Image));
@@ -20,7 +22,11 @@ public class LevelNineTest : SceneTest
 		Make("boost", typeof(Image)).GetComponent<Image>().enabled = false;
 		GameObject title = Make("title", typeof(Image), typeof(AudioSource), typeof(level9try));
 		Host.Frame();
-		title.GetComponent<level9try>().yes2();
+		if (blinkFirst)
+			title.GetComponent<level9try>().yes3();
+		else
+			title.GetComponent<level9try>().yes2();
+		Host.Run(0.06f);
 		Assert.True(title.GetComponent<AudioSource>().isPlaying);
 		Assert.False(title.GetComponent<Image>().enabled || Get<Image>("69spooky").enabled || Get<Text>("butwutif").enabled);
 		Host.Run(1.82f);
