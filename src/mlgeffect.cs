@@ -25,7 +25,7 @@ ScreenOverlay overlay = GameObject.Find("Main Camera").GetComponent<ScreenOverla
 // The intensity moves by mlgincrease per frame between min and max, flipping direction at each
 // bound; with 0.1 and a range of -2 to 2, a full swing takes about 40 frames. Steps can overshoot
 // a bound slightly before flipping.
-if(overlay.intensity <= max && increase == true && overlay.intensity >= min)
+if(overlay.intensity <= max && increase == true)
 		{
 		overlay.intensity += mlgincrease;
 		}

@@ -57,5 +57,7 @@ public class MazeTest : SceneTest
 		}
 		Assert.InRange(high, 1.9f, 2.11f);
 		Assert.InRange(low, -2.11f, -1.9f);
+		// It leaves the bottom again, even where the float steps end just below min.
+		Assert.True(last > low);
 	}
 }
