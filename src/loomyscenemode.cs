@@ -116,8 +116,7 @@ public AudioClip preparetogetrekt;
 		campos = GameObject.Find("Main Camera").transform.position;
 		campos.y = -0.3f;
 		GameObject.Find("Main Camera").transform.position = campos;
-        // This must be destroyed while dealwithitreached stays false; otherwise Update's Find
-        // returns null every frame.
+        // Destroyed here, so Update's null check stops the movement afterwards.
         Destroy(GameObject.Find("dealwithit"));
         yield return new WaitForSeconds(1);
         GameObject.Find("Spooky player").GetComponent<SpriteRenderer>().sprite = scoopydeal;
@@ -180,7 +179,9 @@ public AudioClip preparetogetrekt;
         
         if (!(dealwithitreached))
         {
-            GameObject.Find("dealwithit").transform.Translate(-Vector3.up * dealspeed);
+            GameObject dealwithit = GameObject.Find("dealwithit");
+            if (dealwithit != null)
+                dealwithit.transform.Translate(-Vector3.up * dealspeed);
             
         }
     }

@@ -46,6 +46,18 @@ public class EndlessLoomyTest : SceneTest
 	}
 
 	[Fact]
+	public void GlassesThatNeverStopAreDroppedWithTheirSprite()
+	{
+		GameObject trigger = Make("loomyscenestart", typeof(loomyscenemode), typeof(AudioSource), typeof(BoxCollider2D));
+		Make("dealwithit");
+		Host.Frame();
+		Host.Contact(trigger);
+		Host.Run(12.6f);
+		Assert.Null(GameObject.Find("dealwithit"));
+		Assert.True(Get<loomyboss>("loomynartyboss").enabled);
+	}
+
+	[Fact]
 	public void KillsCountReviveTheBossAndTheSecondBringsTheTwin()
 	{
 		PlayerPrefs.SetInt("highscoreloomy", 1);
