@@ -12,7 +12,9 @@ public class hitmarkerasplace : MonoBehaviour
 
 	public void Update()
 	{
-		// Needs at least one touch; Input.GetTouch(0) throws when there are no touches.
+		// With no finger on the screen the marker stays where it was.
+		if (Input.touchCount == 0)
+			return;
 		pos = Camera.main.ScreenToWorldPoint (new Vector2 (Input.GetTouch (0).position.x, Input.GetTouch (0).position.y));
 		transform.position = new Vector2 (pos.x,pos.y);
 	}

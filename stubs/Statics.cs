@@ -19,6 +19,7 @@ namespace UnityEngine
 
 	public static class Input
 	{
+		public static int touchCount => Host.Touches.Count;
 		public static Touch GetTouch(int index) => Host.Touches[index];
 	}
 

@@ -69,5 +69,8 @@ public class ControlsTest : SceneTest
 		Time.timeScale = 0.5f;
 		Host.Frame();
 		Assert.Equal(-0.75f, GameObject.Find("loomy").transform.position.x);
+		Host.Touches.Clear();
+		Host.Frame();
+		Assert.Equal(new Vector3(17, 4.5f, 0), GameObject.Find("marker").transform.position);
 	}
 }
