@@ -13,6 +13,7 @@ public class snoopboss: MonoBehaviour
 	public bool target2done;
 	public float easiness;
 	public bool waring;
+	bool retreating;
 	public snoopboss ()
 	{
 		waring = true;
@@ -50,16 +51,19 @@ public class snoopboss: MonoBehaviour
 			// After reaching target 1, the boss heads for target 2 and attacks again after
 			// easiness seconds.
 			if (this.target1done == true) {
-				StartCoroutine ("fanc");
+				if (this.retreating == false) StartCoroutine ("fanc");
 				transform.position = Vector3.MoveTowards (transform.position, this.target2.position, step * Time.timeScale);
 			}
 		}
 	}
 	public virtual IEnumerator fanc ()
 	{
-		// The flag is cleared right away so later frames don't start another fanc.
-		this.target1done = false;
+		// target1done stays set through the wait, so the boss keeps heading for target 2;
+		// retreating keeps later frames from starting another fanc.
+		this.retreating = true;
 		yield return new WaitForSeconds (this.easiness);
+		this.retreating = false;
+		this.target1done = false;
 		this.attacking = true;
 	}
 }

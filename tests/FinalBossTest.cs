@@ -78,6 +78,8 @@ public class FinalBossTest : SceneTest
 		Assert.Equal(4, Get<Player>("Spooky player").curHealth);
 		Host.Run(0.98f);
 		Assert.False(Get<snoopboss>("Snoop").attacking);
+		// It heads for target 2 through the whole wait.
+		Assert.Equal(109.8f, GameObject.Find("Snoop").transform.position.x, 3);
 		Host.Run(0.04f);
 		Assert.True(Get<snoopboss>("Snoop").attacking);
 		Get<snoopboss>("Snoop").attacking = false;
