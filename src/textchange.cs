@@ -47,7 +47,7 @@ public class textchange : MonoBehaviour
 	public virtual IEnumerator doo5()
 	{
 		// Joins the two phrases on separate lines with a newline.
-		GetComponent<Text>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(" WOW DIS GAME 420/69 ", "\n"), " LOOMYSPOT R8ING ");
+		GetComponent<Text>().text = " WOW DIS GAME 420/69 " + "\n" + " LOOMYSPOT R8ING ";
 		yield return new WaitForSeconds(0.5f);
 		StartCoroutine(doo6());
 	}
