@@ -83,8 +83,4 @@ public class snoopwar : MonoBehaviour
 		if (GameObject.Find("explosion4").GetComponent<Animator>().enabled)
 			endgamescreen = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

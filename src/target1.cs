@@ -13,8 +13,4 @@ public class target1 : MonoBehaviour
 		GameObject.Find("Snoop").GetComponent<snoopboss>().target1done = true;
 		GameObject.Find("Snoop").GetComponent<snoopboss>().attacking = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

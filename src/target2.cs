@@ -12,8 +12,4 @@ public class target2 : MonoBehaviour
 		GameObject.Find("Snoop").GetComponent<snoopboss>().attacking = true;
 		GameObject.Find("Snoop").GetComponent<snoopboss>().target1done = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

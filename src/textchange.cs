@@ -71,8 +71,4 @@ public class textchange : MonoBehaviour
 	{
 		StartCoroutine(doo());
 	}
-
-	public virtual void Main()
-	{
-	}
 }

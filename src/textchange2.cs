@@ -60,7 +60,4 @@ public class textchange2 : MonoBehaviour {
 	public void doo8 () {
 		StartCoroutine(doo());
 	}
-
-	public void Main () {
-	}
 }

@@ -56,6 +56,4 @@ public class time : MonoBehaviour {
 			GameObject.Find("Quickscope 1").GetComponent<Image>().enabled = false;
 		}
 	}
-	public void Main () {
-	}
 }	
