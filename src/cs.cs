@@ -39,14 +39,11 @@ public class cs : MonoBehaviour {
 			// 0.83 s of real time.
 			Time.timeScale = 0.3f;
 			GameObject.Find ("Main Camera").GetComponent<CameraFollow> ().enabled = false;
-			float b;
-			float a = b = 0.93f;
-			Vector3 temp;
 			// Camera following is stopped first so the fixed y of 0.93 and zoom of 6 are not
 			// overridden.
-			Vector3 x = temp = GameObject.Find ("Main Camera").transform.position;
-			float c = x.y = a;
-			Vector3 d = GameObject.Find ("Main Camera").transform.position = x;
+			Vector3 campos = GameObject.Find ("Main Camera").transform.position;
+			campos.y = 0.93f;
+			GameObject.Find ("Main Camera").transform.position = campos;
 			GameObject.Find ("Main Camera").GetComponent<Camera> ().orthographicSize = 6;
 			GameObject.Find ("REKTT").GetComponent<SpriteRenderer> ().enabled = true;
 			GameObject.Find ("REKTT").GetComponent<Animator> ().enabled = true;

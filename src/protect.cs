@@ -17,14 +17,11 @@ public class protect : MonoBehaviour {
 		}
 		if (healthbar) {
 			GameObject.Find ("healthbar").GetComponent<Image> ().enabled = true;
-			float a;
-			Vector3 x;
 			// Health divided by 10 gives the bar's x scale, so 10 health is full width and 5 is
 			// half.
-			float b = a = GameObject.Find ("loomynartyboss").GetComponent<loomyboss> ().health / 10;
-			Vector3 temp = x = GameObject.Find ("healthbar").transform.localScale;
-			float c = x.x = a;
-			Vector3 d = GameObject.Find ("healthbar").transform.localScale = x;
+			Vector3 scale = GameObject.Find ("healthbar").transform.localScale;
+			scale.x = GameObject.Find ("loomynartyboss").GetComponent<loomyboss> ().health / 10;
+			GameObject.Find ("healthbar").transform.localScale = scale;
 		}
 		// This object is removed once the boss reaches zero health.
 		if (GameObject.Find ("loomynartyboss").GetComponent<loomyboss> ().health == 0) {

@@ -27,23 +27,17 @@ public class protectmode : MonoBehaviour {
 
 		if (healthbar) {
 			GameObject.Find ("healthbar").GetComponent<Image> ().enabled = true;
-			float a;
-			Vector3 x;
 			// Scale x is health over 10, so 7 health draws the bar at 0.7 of its width.
-			float b = a = GameObject.Find ("loomynartyboss").GetComponent<loomyboss> ().health / 10;
-			Vector3 temp = x = GameObject.Find ("healthbar").transform.localScale;
-			float c = x.x = a;
-			Vector3 d = GameObject.Find ("healthbar").transform.localScale = x;
+			Vector3 scale = GameObject.Find ("healthbar").transform.localScale;
+			scale.x = GameObject.Find ("loomynartyboss").GetComponent<loomyboss> ().health / 10;
+			GameObject.Find ("healthbar").transform.localScale = scale;
 		}
 
 		if (healthbar2) {
 			GameObject.Find ("healthbar2").GetComponent<Image> ().enabled = true;
-			float e;
-			Vector3 y;
-			float f = e = GameObject.Find ("loomynartyboss1").GetComponent<loomybossmode> ().health / 10;
-			Vector3 temp1 = y = GameObject.Find ("healthbar2").transform.localScale;
-			float g = y.x = e;
-			Vector3 h = GameObject.Find ("healthbar2").transform.localScale = y;
+			Vector3 scale = GameObject.Find ("healthbar2").transform.localScale;
+			scale.x = GameObject.Find ("loomynartyboss1").GetComponent<loomybossmode> ().health / 10;
+			GameObject.Find ("healthbar2").transform.localScale = scale;
 		}
 
 
