@@ -31,10 +31,10 @@ public class randyfirstwar : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Start()
     {
-        Text rorg = GameObject.Find("orton joined").GetComponent<Text>();
-        rorg.enabled = true;
+        Text joined = GameObject.Find("orton joined").GetComponent<Text>();
+        joined.enabled = true;
         yield return new WaitForSeconds(1);
-        rorg.enabled = false;
+        joined.enabled = false;
         AudioSource audioo = GetComponent<AudioSource>();
         audioo.Play();
         Text rdy = GameObject.Find("getreadyfor").GetComponent<Text>();
@@ -48,17 +48,13 @@ public class randyfirstwar : MonoBehaviour
         rko();
         GetComponent<SpriteRenderer>().sprite = rkeh;
         // A negative x scale flips the sprite so the boss faces left.
-        Vector3 cem = transform.localScale;
-        cem.x = -1.225929f;
-        transform.localScale = cem;
-        Image right = GameObject.Find("Right").GetComponent<Image>();
-        right.enabled = true;
-        Image left = GameObject.Find("Left").GetComponent<Image>();
-        left.enabled = true;
-        Image jomp = GameObject.Find("Jump").GetComponent<Image>();
-        jomp.enabled = true;
-        Image helf = GameObject.Find("randyhealth").GetComponent<Image>();
-        helf.enabled = true;
+        Vector3 scale = transform.localScale;
+        scale.x = -1.225929f;
+        transform.localScale = scale;
+        GameObject.Find("Right").GetComponent<Image>().enabled = true;
+        GameObject.Find("Left").GetComponent<Image>().enabled = true;
+        GameObject.Find("Jump").GetComponent<Image>().enabled = true;
+        GameObject.Find("randyhealth").GetComponent<Image>().enabled = true;
     }
     /// <summary>
     /// Places the boss at the spot for the current rkonum and moves the dodge prompt to match, then
@@ -70,129 +66,38 @@ public class randyfirstwar : MonoBehaviour
         // both position and prompt.
         if (rkonum == 1 || rkonum == 2 || rkonum == 0)
         {
-            int rkox = 11;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 5.4f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            int scoX = -80;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            float scoY = 42.72f;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(11, 5.4f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(-80, 42.72f);
         }
         if (rkonum == 2 || rkonum == 3)
         {
-            int rkox = 9;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 3.2f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            float scoX = -213.22f;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            int scoY = 97;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(9, 3.2f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(-213.22f, 97);
         }
         if (rkonum == 4 || rkonum == 5)
         {
-            int rkox = 12;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 7.4f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            int scoX = 244;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            int scoY = 97;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(12, 7.4f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(244, 97);
         }
         if (rkonum == 6 || rkonum == 7)
         {
-            int rkox = 9;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            int rkoy = 2;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            int scoX = 89;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            int scoY = -151;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(9, 2, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(89, -151);
         }
         if (rkonum == 8 || rkonum == 9)
         {
-            int rkox = 8;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 8.4f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            int scoX = 89;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            int scoY = -151;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(8, 8.4f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(89, -151);
         }
         if (rkonum == 10 || rkonum == 11)
         {
-            int rkox = 11;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 5.4f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            float scoX = -186.79f;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            float scoY = 25.7f;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(11, 5.4f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(-186.79f, 25.7f);
         }
         if (rkonum == 12 || rkonum == 13)
         {
-            int rkox = 9;
-            Vector3 rkopos = transform.position;
-            rkopos.x = rkox;
-            transform.position = rkopos;
-            float rkoy = 5.4f;
-            Vector3 rkopos2 = transform.position;
-            rkopos2.y = rkoy;
-            transform.position = rkopos2;
-            int scoX = 244;
-            Image but1       = GameObject.Find("Quickscope 1").GetComponent<Image>();
-            RectTransform rt = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(scoX, rt.anchoredPosition.y);
-            int scoY = 97;
-            rt               = but1.GetComponent<RectTransform>();
-            rt.anchoredPosition = new Vector2(rt.anchoredPosition.x, scoY);
+            transform.position = new Vector3(9, 5.4f, transform.position.z);
+            GameObject.Find("Quickscope 1").GetComponent<RectTransform>().anchoredPosition = new Vector2(244, 97);
         }
         // Gravity is turned off so the boss travels in a straight line to the target and does not
         // fall during the lunge.
@@ -206,7 +111,6 @@ public class randyfirstwar : MonoBehaviour
     }
     public virtual void Update()
     {
-        float speeds = speed;
         if (warenabled == true)
         {
             // Lunges run only while rkonum is below 14; the spot table in rko covers values 0 to
@@ -219,25 +123,16 @@ public class randyfirstwar : MonoBehaviour
                     {
                         // While loserko holds, the boss is snapped to 1.5 units left of and 1 unit
                         // below the target each frame, then still moves toward it below.
-                        float rkpx = target.position.x - 1.5f;
-                        Vector3 rkrpm = transform.position;
-                        rkrpm.x = rkpx;
-                        transform.position = rkrpm;
-                        float rkpy = target.position.y - 1;
-                        Vector3 rkrpm2 = transform.position;
-                        rkrpm2.y = rkpy;
-                        transform.position = rkrpm2;
+                        transform.position = new Vector3(target.position.x - 1.5f, target.position.y - 1, transform.position.z);
 
-                        int rkrt = 0;
                         Quaternion rot = transform.rotation;
-                        rot.z = rkrt;
+                        rot.z = 0;
                         transform.rotation = rot;
                         GameObject.Find("Spooky player").GetComponent<Animator>().enabled = false;
                         GameObject.Find("Spooky player").GetComponent<SpriteRenderer>().sprite = rkood;
-                        float rsize = 0.6f;
-                        Vector2 rsize2 = GameObject.Find("Spooky player").GetComponent<BoxCollider2D>().size;
-                        rsize2.y = rsize;
-                        GameObject.Find("Spooky player").GetComponent<BoxCollider2D>().size = rsize2;
+                        Vector2 size = GameObject.Find("Spooky player").GetComponent<BoxCollider2D>().size;
+                        size.y = 0.6f;
+                        GameObject.Find("Spooky player").GetComponent<BoxCollider2D>().size = size;
                         // The push scales by Time.timeScale rather than Time.deltaTime, so its
                         // strength per frame is constant and stops when the game is paused.
                         GameObject.Find("Spooky player").GetComponent<Rigidbody2D>().AddForce(-Vector2.right * spood * Time.timeScale);
@@ -247,14 +142,13 @@ public class randyfirstwar : MonoBehaviour
                     }
                     // MoveTowards never overshoots the target; with speed and timeScale at 1 the
                     // boss moves at most 1 unit per frame.
-                    transform.position = Vector3.MoveTowards(transform.position, target.position, speeds * Time.timeScale);
+                    transform.position = Vector3.MoveTowards(transform.position, target.position, speed * Time.timeScale);
                 }
-                float hearth = health;
-                Vector3 rany = GameObject.Find("randyhealth").transform.localScale;
+                Vector3 bar = GameObject.Find("randyhealth").transform.localScale;
                 // The bar's x scale is set straight to health, so a starting health of 8 gives a
                 // bar 8 times its base width.
-                rany.x = hearth;
-                GameObject.Find("randyhealth").transform.localScale = rany;
+                bar.x = health;
+                GameObject.Find("randyhealth").transform.localScale = bar;
                 // The prompt shows once the boss is within 5.8 units of the player's x; the next
                 // check hides it again when the boss reaches the player.
                 if (transform.position.x <= GameObject.Find("Spooky player").transform.position.x + 5.8f && rkoing == true)    GameObject.Find("Quickscope 1").GetComponent<Image>().enabled = true;
@@ -263,8 +157,7 @@ public class randyfirstwar : MonoBehaviour
                 if (transform.position.x <= GameObject.Find("Spooky player").transform.position.x && rerkot == false && rkoing == true)
                 {
                     loserko = true;
-                    Image scoee = GameObject.Find("Quickscope 1").GetComponent<Image>();
-                    scoee.enabled = false;
+                    GameObject.Find("Quickscope 1").GetComponent<Image>().enabled = false;
                 }
             }
             // This check runs every frame while warenabled is true; appearsnoop clears warenabled
@@ -293,9 +186,8 @@ public class randyfirstwar : MonoBehaviour
     public virtual IEnumerator dee()
     {
         death = false;
-        yield return new WaitForSeconds((1));
-        Player rano = GameObject.Find("Spooky player").GetComponent<Player>();
-        rano.Die();
+        yield return new WaitForSeconds(1);
+        GameObject.Find("Spooky player").GetComponent<Player>().Die();
     }
     /// <summary>
     /// Ends the fight: mutes the boss, shows the ally caption for 1 s, brings the ally in, the
@@ -308,21 +200,21 @@ public class randyfirstwar : MonoBehaviour
         AudioSource audioo = GetComponent<AudioSource>();
         AudioSource audioo2 = GameObject.Find("explosion").GetComponent<AudioSource>();
         audioo.volume = 0;
-        Text aroactive = GameObject.Find("snoop joined").GetComponent<Text>();
-        aroactive.enabled = true;
-        yield return new WaitForSeconds((1));
-        aroactive.enabled = false;
+        Text joined = GameObject.Find("snoop joined").GetComponent<Text>();
+        joined.enabled = true;
+        yield return new WaitForSeconds(1);
+        joined.enabled = false;
         GameObject.Find("Snoop").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("snoper").GetComponent<Animator>().enabled = true;
-        yield return new WaitForSeconds((1));
+        yield return new WaitForSeconds(1);
         GameObject.Find("lennygrenade").GetComponent<SpriteRenderer>().enabled = true;
         GameObject.Find("lennymator").GetComponent<Animator>().enabled = true;
-        yield return new WaitForSeconds((1));
+        yield return new WaitForSeconds(1);
         audioo2.Play();
         GameObject.Find("explosion").GetComponent<Animator>().enabled = true;
         GameObject.Find("lennygrenade").GetComponent<SpriteRenderer>().enabled = false;
         GameObject.Find("explosion").GetComponent<SpriteRenderer>().enabled = true;
-        yield return new WaitForSeconds((2));
+        yield return new WaitForSeconds(2);
         Destroy(GameObject.Find("lennymator"));
         // Snoop is destroyed 0.2 s after end starts, so that coroutine must not depend on Snoop
         // still existing later on.
