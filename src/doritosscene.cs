@@ -35,7 +35,7 @@ public class doritosscene : MonoBehaviour
 		GameObject.Find ("Left").GetComponent<buttoncontrol2>().enabled = false;
 		GameObject.Find ("Right").GetComponent<buttoncontrol>().enabled = false;
 		GameObject.Find ("Left").GetComponent<UnityEngine.UI.Image> ().enabled = false;
-		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled = false;;
+		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 
 		GameObject.Find ("Jump").GetComponent<UnityEngine.UI.Image> ().enabled = false;
 

@@ -23,7 +23,7 @@ public class endlessmode : MonoBehaviour
 		GameObject.Find("story").GetComponent<UnityEngine.UI.Button>().enabled=false;
 		// backfromendless takes the place of backfromplay, so a single back button is live at a
 		// time.
-		GameObject.Find ("backfromendless").GetComponent<UnityEngine.UI.Image> ().enabled = true;;
+		GameObject.Find ("backfromendless").GetComponent<UnityEngine.UI.Image> ().enabled = true;
 		GameObject.Find ("backfromendless").GetComponent<UnityEngine.UI.Button> ().enabled = true;
 
 		GameObject.Find ("rkounlock").GetComponent<UnityEngine.UI.Text>().enabled = true;

@@ -25,9 +25,9 @@ public class finishrandy : MonoBehaviour
 		AudioSource audioo = GetComponent<AudioSource>();
 		audioo.Play();
 		GameObject.Find ("Spooky player").GetComponent<SpriteRenderer> ().enabled = false;
-		GameObject.Find ("Jump").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
-		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
-		GameObject.Find ("Left").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
+		GameObject.Find ("Jump").GetComponent<UnityEngine.UI.Image> ().enabled= false;
+		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled= false;
+		GameObject.Find ("Left").GetComponent<UnityEngine.UI.Image> ().enabled= false;
 		GameObject.Find ("randy").GetComponent<SpriteRenderer> ().enabled = false;
 		GameObject.Find ("Spooky anim").GetComponent<SpriteRenderer> ().enabled = true;
 		// Position is a struct copy, so x is set on a local and then written back.

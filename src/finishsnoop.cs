@@ -30,9 +30,9 @@ public class finishsnoop : MonoBehaviour
 		GameObject.Find ("cena").GetComponent<UnityEngine.UI.Image> ().enabled = true;
 		GameObject.Find ("cena").GetComponent<Animator> ().enabled = true;
 		GameObject.Find ("Spooky player").GetComponent<SpriteRenderer> ().enabled = false;
-		GameObject.Find ("Jump").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
-		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
-		GameObject.Find ("Left").GetComponent<UnityEngine.UI.Image> ().enabled= false;;
+		GameObject.Find ("Jump").GetComponent<UnityEngine.UI.Image> ().enabled= false;
+		GameObject.Find ("Right").GetComponent<UnityEngine.UI.Image> ().enabled= false;
+		GameObject.Find ("Left").GetComponent<UnityEngine.UI.Image> ().enabled= false;
 		GameObject.Find ("Snoop").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (0.45f);
 		GameObject.Find("effect").GetComponent<AudioSource>().Play();
