@@ -41,8 +41,8 @@ public virtual void yes2()
     // changes the flag.
     if(notyetclicked)
     {
-        AudioSource stuff = GetComponent<AudioSource>();
-        stuff.Play();
+        AudioSource audioo = GetComponent<AudioSource>();
+        audioo.Play();
         StartCoroutine(first());
     }
      if (!notyetclicked)

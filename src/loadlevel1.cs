@@ -13,11 +13,11 @@ public class loadlevel1 : MonoBehaviour {
  /// load.
  /// </summary>
  public virtual void press () {
-		var qq = GameObject.Find("Levels").GetComponent<AudioSource>();
+		var audioo = GameObject.Find("Levels").GetComponent<AudioSource>();
 		if(GetComponent< Button >().interactable != false)
 		{
 	
-			qq.Play();
+			audioo.Play();
 	
         StartCoroutine(loadlevel2());
 		}

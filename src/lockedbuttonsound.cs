@@ -12,11 +12,11 @@ public class lockedbuttonsound : MonoBehaviour {
  /// Same gating as loadlevel1, but this one loads scene index 3.
  /// </summary>
  public virtual void press () {
-		var qq = GameObject.Find("Levels").GetComponent<AudioSource>();
+		var audioo = GameObject.Find("Levels").GetComponent<AudioSource>();
 		if(GetComponent< Button >().interactable != false)
 		{
 	
-			qq.Play();
+			audioo.Play();
 	
         StartCoroutine(loadlevel2());
 		}
