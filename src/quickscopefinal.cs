@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
@@ -45,9 +46,17 @@ public class quickscopefinal : MonoBehaviour {
 		GameObject.Find ("GameMaster").GetComponent<gameMaster> ().points = GameObject.Find ("GameMaster").GetComponent<gameMaster> ().points + 420;
 		GameObject.Find ("Spooky player").GetComponent<Animator> ().enabled = false;
 		GameObject.Find ("Spooky player").GetComponent<SpriteRenderer> ().sprite = scoopy;
+		StartCoroutine (unscope ());
 		
 
 
 	}
 	
+	/// <summary>
+	/// Holds the scope sprite for 0.25 s before the player's animator takes over again.
+	/// </summary>
+	public virtual IEnumerator unscope () {
+		yield return new WaitForSeconds (0.25f);
+		GameObject.Find ("Spooky player").GetComponent<Animator> ().enabled = true;
+	}
 }
