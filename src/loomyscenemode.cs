@@ -25,7 +25,7 @@ public AudioClip preparetogetrekt;
         // Hitmarker is deactivated, so later Find calls for it will fail.
         GetComponent<BoxCollider2D>().enabled = false;
         GameObject.Find("Hitmarker").SetActive(false);
-        var loomiesloomied2 = GameObject.Find("loomiesloomied").GetComponent<Text>();
+        var loomiesloomied = GameObject.Find("loomiesloomied").GetComponent<Text>();
         var left = GameObject.Find("Left").GetComponent<buttoncontrol2>();
         var right = GameObject.Find("Right").GetComponent<buttoncontrol>();
         var jump = GameObject.Find("Jump").GetComponent<jumpbutton>();
@@ -33,7 +33,7 @@ public AudioClip preparetogetrekt;
         var rightimage = GameObject.Find("Right").GetComponent<Image>();
         var jumpimage = GameObject.Find("Jump").GetComponent<Image>();
         var spooky = GameObject.Find("Spooky player").GetComponent<Animator>();
-        loomiesloomied2.enabled = false;
+        loomiesloomied.enabled = false;
         // Speeds are zeroed before the controls are disabled, so the player doesn't keep drifting.
         left.spood = 0f;
         right.spood = 0f;
@@ -134,7 +134,6 @@ public AudioClip preparetogetrekt;
 		campos = GameObject.Find("Main Camera").transform.position;
 		campos.y = -2;
 		GameObject.Find("Main Camera").transform.position = campos;
-		var loomiesloomied = GameObject.Find("loomiesloomied").GetComponent<Text>();
         audioo.Stop();
         audioo.clip = preparetogetrekt;
         yield return new WaitForSeconds(1);
@@ -144,14 +143,14 @@ public AudioClip preparetogetrekt;
         audioo2.Play();
         var cfollow = GameObject.Find("Main Camera").GetComponent<CameraFollow>();
         cfollow.enabled = true;
-        var cameacamea = GameObject.Find("Main Camera").GetComponent<Camera>();
+        var maincamera = GameObject.Find("Main Camera").GetComponent<Camera>();
         // Camera follow is turned back on at size 5. Boss movement, controls, the boss health bar
         // and the Line and collider triggers only come back now, once the cutscene has ended.
-        cameacamea.orthographicSize = 5;
-        var load = GameObject.Find("loomynartyboss").GetComponent<loomyboss>();
+        maincamera.orthographicSize = 5;
+        var boss = GameObject.Find("loomynartyboss").GetComponent<loomyboss>();
         var bars = GameObject.Find("protect").GetComponent<protectmode>();
         var player = GameObject.Find("Spooky player").GetComponent<Player>();
-        load.enabled = true;
+        boss.enabled = true;
         left.enabled = true;
         right.enabled = true;
         jump.enabled = true;
