@@ -65,11 +65,9 @@ public class finishrandy : MonoBehaviour
 		yield return new WaitForSeconds (0.1f);
 		GameObject.Find ("Main Camera").GetComponent<mlgeffect> ().enabled = true;
 		GameObject.Find ("Main Camera").GetComponent<UnityStandardAssets.ImageEffects.ScreenOverlay> ().enabled = true;
-		// This is the same AudioSource as audioo, so it replays the ooh clip.
-		AudioSource audioo2 = GetComponent<AudioSource>();
-		audioo2.Play();
-		AudioSource audioo4= GameObject.Find("effect").GetComponent<AudioSource>();
-		audioo4.Play ();
+		// Replays the ooh clip.
+		audioo.Play();
+		GameObject.Find("effect").GetComponent<AudioSource>().Play ();
 		GameObject.Find("rkoexp").GetComponent<Animator> ().enabled = true;
 
 		GameObject.Find("rkoexp").GetComponent<SpriteRenderer> ().enabled = true;
