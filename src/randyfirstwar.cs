@@ -102,12 +102,12 @@ public class randyfirstwar : MonoBehaviour
         // Gravity is turned off so the boss travels in a straight line to the target and does not
         // fall during the lunge.
         GetComponent<Rigidbody2D>().gravityScale = 0;
-        AudioSource audioo2 = GetComponent<AudioSource>();
+        AudioSource audioo = GetComponent<AudioSource>();
         rkoing = true;
         // The clip is swapped on the same AudioSource that played the intro, which stops that
         // sound.
-        audioo2.clip = watchout;
-        audioo2.Play();
+        audioo.clip = watchout;
+        audioo.Play();
     }
     public virtual void Update()
     {
