@@ -176,7 +176,7 @@ public AudioClip preparetogetrekt;
     public virtual void Update()
     {
         
-        if (!(dealwithitreached))
+        if (!dealwithitreached)
         {
             GameObject dealwithit = GameObject.Find("dealwithit");
             if (dealwithit != null)

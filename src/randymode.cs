@@ -128,7 +128,7 @@ void Update() {
 					GameObject.Find ("Quickscope 1").GetComponent<Image> ().enabled = true;
 				}
 									//orton is going to the player.
-				if ((transform.position.x <= GameObject.Find ("Spooky player").transform.position.x) && (rerkot == false) && rkoing) {
+				if (transform.position.x <= GameObject.Find ("Spooky player").transform.position.x && rerkot == false && rkoing) {
 					loserko = true;
 					GameObject.Find ("Quickscope 1").GetComponent<Image> ().enabled = false;
 				}

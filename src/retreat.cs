@@ -50,7 +50,7 @@ public class retreat: MonoBehaviour
 	{
 		// "cleared" slides left by adjust each frame until it is no longer to the right of the
 		// player.
-		if (cleared && !(stopclear)) {
+		if (cleared && !stopclear) {
 			GameObject.Find ("cleared").transform.Translate (- Vector3.right * adjust);
 		}
 		// This runs every frame, even before clearing, so it needs both objects to exist.
